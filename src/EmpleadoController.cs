@@ -95,7 +95,7 @@ namespace Prueba10.Controllers
         {
             System.Web.Security.FormsAuthentication.SignOut();
             
-            return RedirectToAction("Login.aspx");
+            return Redirect("~/Login.aspx");
         }
     }
 }

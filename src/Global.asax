@@ -1,0 +1,1 @@
+<%@ Application Inherits="Prueba10.MvcApplication" %>
