@@ -67,6 +67,7 @@ namespace Prueba10.Controllers
         }
 
         //Eliminaciòn de Registro
+        [HttpPost, ValidateAntiForgeryToken]
         public ActionResult Eliminar(int id)
         {
             if (emp.Eliminar(id))
@@ -84,7 +85,7 @@ namespace Prueba10.Controllers
                 catch(Exception ex)
                 {
                     System.Console.WriteLine("No se puede Elimiar por tener Registro de Entradas");
-                    return View(emp.un_registro(id));
+                    throw;
                 }
                 
             }

@@ -61,7 +61,7 @@ namespace Prueba10.Controllers
         }
       
 
-        
+        [HttpPost, ValidateAntiForgeryToken]
         public ActionResult Eliminar(int id)
         {
             if (ent.Eliminar(id))
