@@ -82,7 +82,7 @@ namespace Prueba10.Controllers
                     ViewBag.res = "El Empleado no pudo ser Eliminado";
                     return View(emp.un_registro(id));
                 }
-                catch(Exception ex)
+                catch(Exception)
                 {
                     System.Console.WriteLine("No se puede Elimiar por tener Registro de Entradas");
                     throw;
