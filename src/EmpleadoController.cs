@@ -12,7 +12,7 @@ namespace Prueba10.Controllers
         [HttpGet]
         public ActionResult Index()
         {
-            ViewBag.Alerta = "info"; 
+            ViewBag.alerta = "info"; 
 
             ViewBag.res = "Registrar nuevo Empleado";
             return View(emp.listar());

@@ -12,7 +12,7 @@ namespace Prueba10.Controllers
         [HttpGet]
         public ActionResult Index1()
         {
-            ViewBag.Alerta = "info";
+            ViewBag.alerta = "info";
             ViewBag.res = "Registrar nueva Entrada";
             return View(ent.listar());
         }
@@ -34,7 +34,7 @@ namespace Prueba10.Controllers
 
         public ActionResult Index2(int id)
         {
-            ViewBag.Alerta = "info";
+            ViewBag.alerta = "info";
             ViewBag.res = "Registrar nueva Entrada";
             return View(ent.listar().Where(w => w.id_emp == id).ToList());
         }
